@@ -113,5 +113,47 @@ namespace WebApplication20
             this.symbolpalette.Model.Palettes.Add(GenerateConnectors());            
         }
 
+        private NorthWindDataContextDiagramEntities SqlCE { get { return new NorthWindDataContextDiagramEntities(); } }
+
+        private void connectnodes(Node node1, Node node2)
+        {
+            Diagram1.Model.Connectors.Add(new Connector { Name = node1.Name + node2.Name, SourceNode = node1.Name, TargetNode = node2.Name });
+        }
+
+        private Palette GenerateBasicShapes()
+        {
+            return GenerateShapes("Basic Shapes", Shapes.Rectangle, Shapes.Ellipse);
+        }
+
+        private Palette GenerateFlowShapes()
+        {
+            return GenerateShapes("Flow Shapes", Shapes.Process, Shapes.Decision);
+        }
+
+        private Palette GenerateElectricalShapes()
+        {
+            return GenerateShapes("Electrical Shapes", Shapes.Resistor, Shapes.Capacitor);
+        }
+
+        private Palette GenerateShapes(string name, params Shapes[] shapes)
+        {
+            Palette palette = new Palette { Name = name };
+            foreach (Shapes shape in shapes)
+            {
+                palette.Items.Add(new Node { Name = shape.ToString(), Width = 45, Height = 45, Shape = new Shape(shape) });
+            }
+            return palette;
+        }
+
+        private Palette GenerateConnectors()
+        {
+            Palette palette = new Palette { Name = "Connectors" };
+            foreach (string segment in new[] { "Straight", "Orthogonal" })
+            {
+                palette.Items.Add(new Connector { Name = segment, Segment = segment });
+            }
+            return palette;
+        }
+
     }
 }

@@ -1,0 +1,1 @@
+CREATE TABLE SaveDatabase (Id INTEGER PRIMARY KEY, Diagram2 TEXT, Diagram3 TEXT);
