@@ -73,8 +73,7 @@ namespace WebApplication20
                 node2.Labels.Add(label);
                 Diagram1.Model.Nodes.Add(node2);
                 connectnodes(node1, node2);
-                NorthWindDataContextDiagramEntities diagramcontext = new NorthWindDataContextDiagramEntities();
-                diagramcontext = SqlCE;
+                NorthWindDataContextDiagramEntities diagramcontext = SqlCE;
                 // With no saved rows, the drop-down stays empty.
                 var diagramlist = diagramcontext.SaveDatabases.ToList();
                 foreach (SaveDatabase p in diagramlist )
