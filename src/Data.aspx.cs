@@ -26,7 +26,7 @@ namespace WebApplication20
         protected Syncfusion.JavaScript.Web.SymbolPalette symbolpalette;
         protected Syncfusion.JavaScript.Web.Diagram Diagram1;
             
-        static string sn, sn1, sn2;
+        static string savedDiagram2, savedDiagram3, savedId;
         protected void Page_Load(object sender, EventArgs e)
         {
             // Setup runs only on the first request, so a postback does not add the two nodes and
@@ -81,12 +81,12 @@ namespace WebApplication20
                     
                         // These are overwritten on every pass, so afterwards they hold the last
                         // row's values.
-                        sn = p.Diagram2;
-                        sn1 = p.Diagram3;
-                        sn2 = p.Id.ToString();
+                        savedDiagram2 = p.Diagram2;
+                        savedDiagram3 = p.Diagram3;
+                        savedId = p.Id.ToString();
                         // Each item's text also serves as its value, so a picked item yields the
                         // Id as a string.
-                        DropDownList1.Items.Add(sn2);
+                        DropDownList1.Items.Add(savedId);
                     
                 }
 
